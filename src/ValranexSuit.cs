@@ -34,13 +34,13 @@ namespace ModelReplacement {
       }
     }
 
-    private float v80NextPlayerScan;
+    private float nextPlayerScan;
 
     public void Update() {
       // Throttles the scan to at most once every 0.25 seconds of unscaled time, so pausing or time
       // scaling does not stop it.
-      if(Time.unscaledTime < v80NextPlayerScan) return;
-      v80NextPlayerScan = Time.unscaledTime + 0.25f;
+      if(Time.unscaledTime < nextPlayerScan) return;
+      nextPlayerScan = Time.unscaledTime + 0.25f;
 
       // Passing true also finds players on inactive objects.
       var activePlayers = GameObject.FindObjectsOfType<GameNetcodeStuff.PlayerControllerB>(true);
