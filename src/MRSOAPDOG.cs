@@ -9,8 +9,7 @@ namespace ModelReplacement {
   public class MRSOAPDOG: BodyReplacementBase {
     protected override GameObject LoadAssetsAndReturnModel() {
       Debug.Log("=== VALRANEX SUIT === loading asset and returning model!");
-      string sus = "SoapDog";
-      GameObject gameobject = Assets.MainAssetBundle.LoadAsset<GameObject>(sus);
+      GameObject gameobject = Assets.MainAssetBundle.LoadAsset<GameObject>("SoapDog");
       Debug.Log("Found object " + gameobject.name);
       return gameobject;
     }
